@@ -47,7 +47,14 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 		/// <summary>Whether a mail-enabled recipient has this name (display name or alias).</summary>
 		public static bool ValidateRecipient(string name)
 		{
-			return Search(String.Format("(&{0}(|(displayName={1})(mailNickname={1})))", RecipientFilter, Escape(name))).Count > 0;
+			return GetRecipient(name) != null;
+		}
+
+		/// <summary>The mail-enabled recipient of this name (display name or alias); null when none.</summary>
+		public static ExchangeRecipient GetRecipient(string name)
+		{
+			List<ExchangeRecipient> found = Search(String.Format("(&{0}(|(displayName={1})(mailNickname={1})))", RecipientFilter, Escape(name)));
+			return found.Count > 0 ? found[0] : null;
 		}
 
 		/// <summary>The recipient that owns this SMTP address, primary or proxy; null when none.</summary>

@@ -1,0 +1,7 @@
+// Stand-in for the maker's activation server: it refuses every request, always.
+// Usage: node server.js PORT
+'use strict';
+require('http').createServer((req, res) => {
+  res.writeHead(403, { 'Content-Type': 'text/plain' });
+  res.end('Activation refused.\n');
+}).listen(Number(process.argv[2]), '127.0.0.1');
