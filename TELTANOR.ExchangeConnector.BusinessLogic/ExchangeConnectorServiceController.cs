@@ -11,8 +11,9 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 	/// <summary>
 	/// Controls the Exchange Connector service. Here the service is hosted by mono-service, which
 	/// keeps its process ID in a lock file in the application folder: the service runs while that
-	/// process lives, and signals stop (SIGTERM), pause (SIGUSR1) and continue (SIGUSR2) it. The
-	/// start mode is kept in the registry, where Windows keeps it.
+	/// process lives and catches the control signals stop (SIGTERM), pause (SIGUSR1) and continue
+	/// (SIGUSR2), and is still starting before it catches them. The start mode is kept in the
+	/// registry, where Windows keeps it.
 	/// </summary>
 	public class ExchangeConnectorServiceController
 	{
@@ -35,7 +36,10 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 			{
 				if (!File.Exists(ServicePath))
 					throw new InvalidOperationException(String.Format("Service {0} was not found on computer '.'.", ServiceName));
-				return GetProcessID() > 0 ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped;
+				int processID = GetProcessID();
+				if (processID == 0)
+					return ServiceControllerStatus.Stopped;
+				return CatchesControlSignals(processID) ? ServiceControllerStatus.Running : ServiceControllerStatus.StartPending;
 			}
 		}
 
@@ -102,6 +106,23 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 
 			using (Process kill = Process.Start("kill", String.Format("-{0} {1}", signal, processID)))
 				kill.WaitForExit();
+		}
+
+		/// <summary>Whether the process has its handler for SIGUSR1 (signal 10) in place.</summary>
+		private static bool CatchesControlSignals(int processID)
+		{
+			try
+			{
+				foreach (string line in File.ReadAllLines(String.Format("/proc/{0}/status", processID)))
+				{
+					if (line.StartsWith("SigCgt:"))
+						return (Convert.ToUInt64(line.Substring(7).Trim(), 16) & (1UL << 9)) != 0;
+				}
+			}
+			catch (IOException)
+			{
+			}
+			return false;
 		}
 
 		/// <summary>The ID of the living mono-service process named in the lock file; 0 when none.</summary>
