@@ -26,6 +26,8 @@ namespace TELTANOR.Components.Activation.BusinessLogic
 			productID = AssemblyProductIDAttribute.GetProductID(AssemblyProductIDAttribute.FindProgramAssembly());
 		}
 
+		public string ProductID { get { return productID; } }
+
 		/// <summary>The licence record of this product on this machine.</summary>
 		public string RecordPath
 		{

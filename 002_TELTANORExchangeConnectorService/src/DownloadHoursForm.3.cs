@@ -2,7 +2,6 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 {
 	using System;
 	using System.Windows.Forms;
-	using TELTANOR.ExchangeConnector.ServiceManager.Properties;
 
 	public partial class DownloadHoursForm : Form
 	{
@@ -801,6 +800,177 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 				this.thu21CheckBox.Checked = true;
 				this.thu22CheckBox.Checked = true;
 				this.thu23CheckBox.Checked = true;
+			}
+		}
+
+		/// <summary>
+		/// Sunday row, from hour 0 through 23, using the same rule as the Monday handler.
+		/// </summary>
+		private void sundayButton_Click( object sender, System.EventArgs e ) {
+			if ( this.sun0CheckBox.Checked && this.sun1CheckBox.Checked && this.sun2CheckBox.Checked && this.sun3CheckBox.Checked && this.sun4CheckBox.Checked && this.sun5CheckBox.Checked && this.sun6CheckBox.Checked && this.sun7CheckBox.Checked && this.sun8CheckBox.Checked && this.sun9CheckBox.Checked && this.sun10CheckBox.Checked && this.sun11CheckBox.Checked && this.sun12CheckBox.Checked && this.sun13CheckBox.Checked && this.sun14CheckBox.Checked && this.sun15CheckBox.Checked && this.sun16CheckBox.Checked && this.sun17CheckBox.Checked && this.sun18CheckBox.Checked && this.sun19CheckBox.Checked && this.sun20CheckBox.Checked && this.sun21CheckBox.Checked && this.sun22CheckBox.Checked && this.sun23CheckBox.Checked ) {
+				this.sun0CheckBox.Checked = false;
+				this.sun1CheckBox.Checked = false;
+				this.sun2CheckBox.Checked = false;
+				this.sun3CheckBox.Checked = false;
+				this.sun4CheckBox.Checked = false;
+				this.sun5CheckBox.Checked = false;
+				this.sun6CheckBox.Checked = false;
+				this.sun7CheckBox.Checked = false;
+				this.sun8CheckBox.Checked = false;
+				this.sun9CheckBox.Checked = false;
+				this.sun10CheckBox.Checked = false;
+				this.sun11CheckBox.Checked = false;
+				this.sun12CheckBox.Checked = false;
+				this.sun13CheckBox.Checked = false;
+				this.sun14CheckBox.Checked = false;
+				this.sun15CheckBox.Checked = false;
+				this.sun16CheckBox.Checked = false;
+				this.sun17CheckBox.Checked = false;
+				this.sun18CheckBox.Checked = false;
+				this.sun19CheckBox.Checked = false;
+				this.sun20CheckBox.Checked = false;
+				this.sun21CheckBox.Checked = false;
+				this.sun22CheckBox.Checked = false;
+				this.sun23CheckBox.Checked = false;
+			} else {
+				this.sun0CheckBox.Checked = true;
+				this.sun1CheckBox.Checked = true;
+				this.sun2CheckBox.Checked = true;
+				this.sun3CheckBox.Checked = true;
+				this.sun4CheckBox.Checked = true;
+				this.sun5CheckBox.Checked = true;
+				this.sun6CheckBox.Checked = true;
+				this.sun7CheckBox.Checked = true;
+				this.sun8CheckBox.Checked = true;
+				this.sun9CheckBox.Checked = true;
+				this.sun10CheckBox.Checked = true;
+				this.sun11CheckBox.Checked = true;
+				this.sun12CheckBox.Checked = true;
+				this.sun13CheckBox.Checked = true;
+				this.sun14CheckBox.Checked = true;
+				this.sun15CheckBox.Checked = true;
+				this.sun16CheckBox.Checked = true;
+				this.sun17CheckBox.Checked = true;
+				this.sun18CheckBox.Checked = true;
+				this.sun19CheckBox.Checked = true;
+				this.sun20CheckBox.Checked = true;
+				this.sun21CheckBox.Checked = true;
+				this.sun22CheckBox.Checked = true;
+				this.sun23CheckBox.Checked = true;
+			}
+		}
+
+		/// <summary>
+		/// Friday row, from hour 0 through 23, using the same rule as the Monday handler.
+		/// </summary>
+		private void fridayButton_Click( object sender, System.EventArgs e ) {
+			if ( this.fri0CheckBox.Checked && this.fri1CheckBox.Checked && this.fri2CheckBox.Checked && this.fri3CheckBox.Checked && this.fri4CheckBox.Checked && this.fri5CheckBox.Checked && this.fri6CheckBox.Checked && this.fri7CheckBox.Checked && this.fri8CheckBox.Checked && this.fri9CheckBox.Checked && this.fri10CheckBox.Checked && this.fri11CheckBox.Checked && this.fri12CheckBox.Checked && this.fri13CheckBox.Checked && this.fri14CheckBox.Checked && this.fri15CheckBox.Checked && this.fri16CheckBox.Checked && this.fri17CheckBox.Checked && this.fri18CheckBox.Checked && this.fri19CheckBox.Checked && this.fri20CheckBox.Checked && this.fri21CheckBox.Checked && this.fri22CheckBox.Checked && this.fri23CheckBox.Checked ) {
+				this.fri0CheckBox.Checked = false;
+				this.fri1CheckBox.Checked = false;
+				this.fri2CheckBox.Checked = false;
+				this.fri3CheckBox.Checked = false;
+				this.fri4CheckBox.Checked = false;
+				this.fri5CheckBox.Checked = false;
+				this.fri6CheckBox.Checked = false;
+				this.fri7CheckBox.Checked = false;
+				this.fri8CheckBox.Checked = false;
+				this.fri9CheckBox.Checked = false;
+				this.fri10CheckBox.Checked = false;
+				this.fri11CheckBox.Checked = false;
+				this.fri12CheckBox.Checked = false;
+				this.fri13CheckBox.Checked = false;
+				this.fri14CheckBox.Checked = false;
+				this.fri15CheckBox.Checked = false;
+				this.fri16CheckBox.Checked = false;
+				this.fri17CheckBox.Checked = false;
+				this.fri18CheckBox.Checked = false;
+				this.fri19CheckBox.Checked = false;
+				this.fri20CheckBox.Checked = false;
+				this.fri21CheckBox.Checked = false;
+				this.fri22CheckBox.Checked = false;
+				this.fri23CheckBox.Checked = false;
+			} else {
+				this.fri0CheckBox.Checked = true;
+				this.fri1CheckBox.Checked = true;
+				this.fri2CheckBox.Checked = true;
+				this.fri3CheckBox.Checked = true;
+				this.fri4CheckBox.Checked = true;
+				this.fri5CheckBox.Checked = true;
+				this.fri6CheckBox.Checked = true;
+				this.fri7CheckBox.Checked = true;
+				this.fri8CheckBox.Checked = true;
+				this.fri9CheckBox.Checked = true;
+				this.fri10CheckBox.Checked = true;
+				this.fri11CheckBox.Checked = true;
+				this.fri12CheckBox.Checked = true;
+				this.fri13CheckBox.Checked = true;
+				this.fri14CheckBox.Checked = true;
+				this.fri15CheckBox.Checked = true;
+				this.fri16CheckBox.Checked = true;
+				this.fri17CheckBox.Checked = true;
+				this.fri18CheckBox.Checked = true;
+				this.fri19CheckBox.Checked = true;
+				this.fri20CheckBox.Checked = true;
+				this.fri21CheckBox.Checked = true;
+				this.fri22CheckBox.Checked = true;
+				this.fri23CheckBox.Checked = true;
+			}
+		}
+
+		/// <summary>
+		/// Saturday row, from hour 0 through 23, using the same rule as the Monday handler.
+		/// </summary>
+		private void saturdayButton_Click( object sender, System.EventArgs e ) {
+			if ( this.sat0CheckBox.Checked && this.sat1CheckBox.Checked && this.sat2CheckBox.Checked && this.sat3CheckBox.Checked && this.sat4CheckBox.Checked && this.sat5CheckBox.Checked && this.sat6CheckBox.Checked && this.sat7CheckBox.Checked && this.sat8CheckBox.Checked && this.sat9CheckBox.Checked && this.sat10CheckBox.Checked && this.sat11CheckBox.Checked && this.sat12CheckBox.Checked && this.sat13CheckBox.Checked && this.sat14CheckBox.Checked && this.sat15CheckBox.Checked && this.sat16CheckBox.Checked && this.sat17CheckBox.Checked && this.sat18CheckBox.Checked && this.sat19CheckBox.Checked && this.sat20CheckBox.Checked && this.sat21CheckBox.Checked && this.sat22CheckBox.Checked && this.sat23CheckBox.Checked ) {
+				this.sat0CheckBox.Checked = false;
+				this.sat1CheckBox.Checked = false;
+				this.sat2CheckBox.Checked = false;
+				this.sat3CheckBox.Checked = false;
+				this.sat4CheckBox.Checked = false;
+				this.sat5CheckBox.Checked = false;
+				this.sat6CheckBox.Checked = false;
+				this.sat7CheckBox.Checked = false;
+				this.sat8CheckBox.Checked = false;
+				this.sat9CheckBox.Checked = false;
+				this.sat10CheckBox.Checked = false;
+				this.sat11CheckBox.Checked = false;
+				this.sat12CheckBox.Checked = false;
+				this.sat13CheckBox.Checked = false;
+				this.sat14CheckBox.Checked = false;
+				this.sat15CheckBox.Checked = false;
+				this.sat16CheckBox.Checked = false;
+				this.sat17CheckBox.Checked = false;
+				this.sat18CheckBox.Checked = false;
+				this.sat19CheckBox.Checked = false;
+				this.sat20CheckBox.Checked = false;
+				this.sat21CheckBox.Checked = false;
+				this.sat22CheckBox.Checked = false;
+				this.sat23CheckBox.Checked = false;
+			} else {
+				this.sat0CheckBox.Checked = true;
+				this.sat1CheckBox.Checked = true;
+				this.sat2CheckBox.Checked = true;
+				this.sat3CheckBox.Checked = true;
+				this.sat4CheckBox.Checked = true;
+				this.sat5CheckBox.Checked = true;
+				this.sat6CheckBox.Checked = true;
+				this.sat7CheckBox.Checked = true;
+				this.sat8CheckBox.Checked = true;
+				this.sat9CheckBox.Checked = true;
+				this.sat10CheckBox.Checked = true;
+				this.sat11CheckBox.Checked = true;
+				this.sat12CheckBox.Checked = true;
+				this.sat13CheckBox.Checked = true;
+				this.sat14CheckBox.Checked = true;
+				this.sat15CheckBox.Checked = true;
+				this.sat16CheckBox.Checked = true;
+				this.sat17CheckBox.Checked = true;
+				this.sat18CheckBox.Checked = true;
+				this.sat19CheckBox.Checked = true;
+				this.sat20CheckBox.Checked = true;
+				this.sat21CheckBox.Checked = true;
+				this.sat22CheckBox.Checked = true;
+				this.sat23CheckBox.Checked = true;
 			}
 		}
 	}

@@ -5,12 +5,6 @@ namespace TELTANOR.ExchangeConnector.ServiceManager {
     public partial class DownloadHoursForm : Form {
         #region Private Members
 
-        /// <summary>
-        /// Container for non-control components of the form. It is separate from the Controls
-        /// collection, so anything placed here is not reached through the control tree.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-
         // other
         private System.Windows.Forms.Button allButton;
         /// <summary>

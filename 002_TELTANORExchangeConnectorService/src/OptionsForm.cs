@@ -14,9 +14,7 @@ using System.Security.Authentication;
 using System.ServiceProcess;
 using System.Web;
 using TELTANOR.Components.Windows.Forms;
-using TELTANOR.Components.ExceptionHandling.BusinessLogic;
 using TELTANOR.ExchangeConnector.BusinessLogic;
-using TELTANOR.ExchangeConnector.BusinessLogic.Events;
 using TELTANOR.AutoUpdate.Windows.Forms;
 
 namespace TELTANOR.ExchangeConnector.ServiceManager
