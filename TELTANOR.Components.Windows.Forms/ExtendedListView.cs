@@ -51,12 +51,6 @@ namespace TELTANOR.Components.Windows.Forms
 			set { valueMember = value; }
 		}
 
-		/// <summary>Whether the empty text is showing.</summary>
-		public bool IsEmptyTextShown
-		{
-			get { return emptyLabel.Visible; }
-		}
-
 		/// <summary>Sorts the items by SortColumn in SortOrder (ascending when none is set).</summary>
 		public new void Sort()
 		{

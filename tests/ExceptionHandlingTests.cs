@@ -84,8 +84,25 @@ namespace Tests
 			public override byte[] GetPreloadedEntityBody() { return System.Text.Encoding.ASCII.GetBytes("name=Ann+"); }
 		}
 
+		/// <summary>
+		/// A request's context starts ASP.NET's runtime, which takes over the configuration of its
+		/// application domain; the reports are made in a domain of their own.
+		/// </summary>
 		[Fact]
 		public void WebErrorReportWithAndWithoutReferrerAndForm()
+		{
+			AppDomain web = AppDomain.CreateDomain("web", null, AppDomain.CurrentDomain.SetupInformation);
+			try
+			{
+				web.DoCallBack(CheckWebErrorReports);
+			}
+			finally
+			{
+				AppDomain.Unload(web);
+			}
+		}
+
+		private static void CheckWebErrorReports()
 		{
 			HttpRequest plain = new HttpRequest("page.aspx", "http://shop.example/page.aspx", String.Empty);
 			string plainText = new WebErrorReport(typeof(ErrorReport).Assembly, new Exception("x"), plain).ToString();

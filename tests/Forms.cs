@@ -1,0 +1,45 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+	/// <summary>Reaches the forms' own fields and handlers, as their buttons do.</summary>
+	internal static class Forms
+	{
+		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+		public static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, Any).GetValue(form);
+		}
+
+		/// <summary>Calls a handler (object sender, EventArgs e) or another method by name.</summary>
+		public static object Call(object form, string name, params object[] arguments)
+		{
+			MethodInfo method = form.GetType().GetMethod(name, Any);
+			if (arguments.Length == 0 && method.GetParameters().Length == 2)
+				arguments = new object[] { form, EventArgs.Empty };
+			return method.Invoke(form, arguments);
+		}
+
+		/// <summary>Runs the message loop for a while, as the program's own loop would.</summary>
+		public static void Pump(int milliseconds)
+		{
+			using (Form pump = new Form { ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-100, -100), Size = new System.Drawing.Size(1, 1) })
+			using (Timer timer = new Timer { Interval = milliseconds })
+			{
+				timer.Tick += delegate { pump.Close(); };
+				timer.Start();
+				pump.ShowDialog();
+			}
+		}
+
+		/// <summary>Runs the message loop until the condition holds, ten seconds at most.</summary>
+		public static void PumpUntil(Func<bool> condition)
+		{
+			for (int i = 0; i < 50 && !condition(); i++)
+				Pump(200);
+		}
+	}
+}
