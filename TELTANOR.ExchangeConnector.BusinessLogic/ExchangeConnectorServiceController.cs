@@ -65,6 +65,10 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 			if (Status != ServiceControllerStatus.Stopped)
 				throw new InvalidOperationException(String.Format("Cannot start service {0} on computer '.'. An instance of the service is already running.", ServiceName));
 
+			// A lock file left by a service that ended abnormally would keep mono-service from starting.
+			if (File.Exists(LockFilePath))
+				File.Delete(LockFilePath);
+
 			ProcessStartInfo startInfo = new ProcessStartInfo("mono-service",
 				String.Format("-l:\"{0}\" -d:\"{1}\" \"{2}\"", LockFilePath, Configuration.ApplicationFolder, ServicePath));
 			startInfo.UseShellExecute = false;

@@ -100,7 +100,16 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 					{
 						Dictionary<string, DateTime> messages = new Dictionary<string, DateTime>();
 						foreach (XmlElement message in mailbox.SelectNodes("Message"))
-							messages[message.GetAttribute("ID")] = XmlConvert.ToDateTime(message.GetAttribute("Time"), XmlDateTimeSerializationMode.RoundtripKind);
+						{
+							try
+							{
+								messages[message.GetAttribute("ID")] = XmlConvert.ToDateTime(message.GetAttribute("Time"), XmlDateTimeSerializationMode.RoundtripKind);
+							}
+							catch (FormatException ex)
+							{
+								throw new XmlException(String.Format("The time of message {0} is not valid.", message.GetAttribute("ID")), ex);
+							}
+						}
 						mailboxes[mailbox.GetAttribute("Key")] = messages;
 					}
 				}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Xml;
 using TELTANOR.AutoUpdate.Core;
@@ -76,6 +77,20 @@ namespace Tests
 			Assert.Throws<WebException>(() => service.ValidateWeb("ANY-CODE"));
 			Assert.False(service.HasActivated);
 			Assert.False(new ActivationService().HasActivated);
+		}
+
+		[Fact]
+		public void ActivationTimerAsksTheServerAndCarriesOn()
+		{
+			string log = Path.Combine(Stubs.Root, "run", "activation.log");
+			int before = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+
+			ActivationHelper.CreateActivationTimer();
+			for (int i = 0; i < 50 && (File.Exists(log) ? File.ReadAllLines(log).Length : 0) == before; i++)
+				System.Threading.Thread.Sleep(100);
+
+			Assert.Contains("/activation/code?product=" + ProductID, File.ReadAllLines(log).Skip(before).First());
+			Assert.False(ActivationHelper.HasActivated);
 		}
 
 		[Fact]

@@ -52,7 +52,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void CorruptConfigurationGivesXmlException()
+		public void CorruptFilesGiveXmlException()
 		{
 			string path = Path.Combine(Configuration.ApplicationFolder, "Configuration.xml");
 			File.WriteAllText(path, "<Configuration><DownloadInterval>");
@@ -60,6 +60,12 @@ namespace Tests
 			File.WriteAllText(path, "<Configuration><DownloadInterval>often</DownloadInterval></Configuration>");
 			Assert.Throws<XmlException>(() => Configuration.LoadXml());
 			Stubs.Configure();
+
+			string history = Path.Combine(Configuration.ApplicationFolder, "FailureHistory.xml");
+			File.WriteAllText(history, "<History><Mailbox Key=\"a|b\"><Message ID=\"1\" Time=\"yesterday\" /></Mailbox></History>");
+			Assert.Throws<XmlException>(() => FailureHistory.LoadXml());
+			File.Delete(history);
+			FailureHistory.LoadXml();
 		}
 
 		[Fact]

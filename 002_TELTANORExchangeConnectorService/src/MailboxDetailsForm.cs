@@ -488,7 +488,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 				connectionForm.ServerPort = Convert.ToInt32(serverPortNumericUpDown.Value);
 				connectionForm.UseSsl = useSslCheckBox.Checked;
 				connectionForm.DisableAPop = disableAPopCheckBox.Checked;
-				connectionForm.Timeout = timeoutTrackBar.Value;
+				connectionForm.Timeout = timeoutTrackBar.Value * 120;
 				connectionForm.Password = passwordTextBox.Text;
 				connectionForm.ShowDialog();
 			}
