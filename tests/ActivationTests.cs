@@ -37,7 +37,7 @@ namespace Tests
 		}
 
 		/// <summary>Writes a record whose trial started the given number of days ago.</summary>
-		public static void WriteTrialStart(string recordPath, int daysAgo)
+		internal static void WriteTrialStart(string recordPath, int daysAgo)
 		{
 			Directory.CreateDirectory(Path.GetDirectoryName(recordPath));
 			File.WriteAllText(recordPath, String.Format("<Licence TrialStart=\"{0}\" Activated=\"false\" />",

@@ -145,7 +145,7 @@ namespace Tests
 			Run(reported);
 			Run(reported);
 			Assert.Equal(1, CountOnServer(reported));
-			string report = Assert.Single(Arrived("administrator@contoso.example").Where(m => m.Contains("Delivery Failure") && m.Contains("message/rfc822") && m.Contains("ceo@contoso.example")));
+			Assert.Single(Arrived("administrator@contoso.example"), m => m.Contains("Delivery Failure") && m.Contains("message/rfc822") && m.Contains("ceo@contoso.example"));
 
 			Configuration.IncludeMessageData = false;
 			Pop3Mailbox plain = AutoDetect("To: ceo@contoso.example");

@@ -65,8 +65,8 @@ namespace Tests
 				Assert.False(notifications.IsUpdateAvailable());
 
 				notifications.DownloadNow();
-				Assert.Single(Stubs.Delivered("ann@contoso.example").Where(m => m.Contains(marker)));
-				Assert.True(File.ReadAllText(Path.Combine(Configuration.ApplicationFolder, "DownloadHistory.xml")).Contains("Message ID"));
+				Assert.Single(Stubs.Delivered("ann@contoso.example"), m => m.Contains(marker));
+				Assert.Contains("Message ID", File.ReadAllText(Path.Combine(Configuration.ApplicationFolder, "DownloadHistory.xml")));
 
 				Configuration.DownloadInterval = 9;
 				notifications.RefreshConfiguration();
@@ -103,7 +103,7 @@ namespace Tests
 				Call(service, "TimerElapsed");
 
 				Assert.Equal(before + 1, Stubs.Delivered("administrator@contoso.example").Count(m => m.Contains("Trial Expired")));
-				Assert.Empty(Stubs.Delivered("ann@contoso.example").Where(m => m.Contains(marker)));
+				Assert.DoesNotContain(Stubs.Delivered("ann@contoso.example"), m => m.Contains(marker));
 			}
 			finally
 			{
