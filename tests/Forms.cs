@@ -35,6 +35,30 @@ namespace Tests
 			}
 		}
 
+		/// <summary>Calls a handler that shows a message box, answers it and returns its text.</summary>
+		public static string CallAnsweringMessageBox(object form, string name)
+		{
+			string text = null;
+			using (Timer timer = new Timer { Interval = 300 })
+			{
+				timer.Tick += delegate
+				{
+					foreach (Form open in Application.OpenForms)
+					{
+						if (open.GetType().Name.Contains("MessageBox"))
+						{
+							text = String.Join(" ", System.Linq.Enumerable.Select(System.Linq.Enumerable.OfType<Control>(open.Controls), c => c.Text));
+							open.Close();
+							return;
+						}
+					}
+				};
+				timer.Start();
+				Call(form, name);
+			}
+			return text;
+		}
+
 		/// <summary>Runs the message loop until the condition holds, ten seconds at most.</summary>
 		public static void PumpUntil(Func<bool> condition)
 		{

@@ -92,6 +92,7 @@ namespace Tests
 		[Fact]
 		public void MailboxDetailsRecipientsFilterAndOk()
 		{
+			Configuration.Mailboxes.Add(new Pop3Mailbox { Name = "orders", ServerName = "127.0.0.1" });
 			OptionsForm options = new OptionsForm();
 			options.Show();
 			MailboxDetailsForm details = new MailboxDetailsForm();
@@ -111,7 +112,14 @@ namespace Tests
 			Forms.Field<TextBox>(details, "serverNameTextBox").Text = "127.0.0.1";
 			Forms.Field<TextBox>(details, "mailboxNameTextBox").Text = "orders";
 			Forms.Field<TrackBar>(details, "timeoutTrackBar").Value = 2;
+			Forms.CallAnsweringMessageBox(details, "okButton_Click");
+			Assert.Null(details.Mailbox);
+			Assert.Equal(DialogResult.None, details.DialogResult);
+
+			Forms.Field<TextBox>(details, "mailboxNameTextBox").Text = "orders";
+			Forms.Field<TextBox>(details, "serverNameTextBox").Text = "pop.example";
 			Forms.Call(details, "okButton_Click");
+			Assert.Equal(DialogResult.OK, details.DialogResult);
 
 			Assert.Equal("orders", details.Mailbox.Name);
 			Assert.Equal(240, details.Mailbox.Timeout);

@@ -28,7 +28,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 			tagCheckBox.Text = "&Tag the subject of the message with:";
 			tagCheckBox.CheckedChanged += delegate { tagTextBox.Enabled = tagCheckBox.Checked; };
 			tagTextBox.Bounds = new Rectangle(26, 64, 326, 20);
-			Button okButton = new Button { Text = "OK", DialogResult = DialogResult.OK, Bounds = new Rectangle(196, 92, 75, 23) };
+			Button okButton = new Button { Text = "OK", Bounds = new Rectangle(196, 92, 75, 23) };
 			okButton.Click += okButton_Click;
 			Button cancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(277, 92, 75, 23) };
 			Controls.AddRange(new Control[] { infoLabel, tagCheckBox, tagTextBox, okButton, cancelButton });
@@ -44,7 +44,6 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 			if (tagCheckBox.Checked && tagTextBox.Text.Trim().Length == 0)
 			{
 				MessageBox.Show("You must enter the tag.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				DialogResult = DialogResult.None;
 				return;
 			}
 			Configuration.TagDeliveryFailureMessages = tagCheckBox.Checked;
@@ -61,6 +60,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 			{
 				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+			DialogResult = DialogResult.OK;
 		}
 	}
 }

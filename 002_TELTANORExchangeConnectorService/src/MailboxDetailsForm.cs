@@ -18,7 +18,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 	public class MailboxDetailsForm : Form
 	{
 		private Pop3Mailbox mailbox;
-		private int editIndex;
+		private int editIndex = -1;
 		/// <summary>
 		/// Set while a recipient load is in progress. It stops RefreshRecipients from starting a
 		/// second load and makes ItemCheck ignore the checks ShowRecipients applies. It is cleared
@@ -473,6 +473,10 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 					mailbox.UnableToDetectRecipient = unableToDetectTextBox.Text;
 				else
 					mailbox.UnableToDetectRecipient = null;
+
+				// The dialog closes only here: Mono closes a modal form as soon as its button
+				// sets DialogResult, before this handler could set it back to None.
+				DialogResult = DialogResult.OK;
 			}
 			else
 				DialogResult = DialogResult.None;
@@ -807,7 +811,6 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 			// 
 			// okButton
 			// 
-			this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.okButton.Location = new System.Drawing.Point(328, 512);
 			this.okButton.Name = "okButton";
 			this.okButton.Size = new System.Drawing.Size(75, 23);

@@ -388,9 +388,9 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
     }
 
     /// <summary>
-    /// okButton has DialogResult.OK, so setting DialogResult to None is what keeps the form open on
-    /// a failed check. The checks run in order: server name, then folder, then administrator
-    /// address. The first failure switches to its tab and stops.
+    /// The form closes only when every check passes, through DialogResult.OK at the end; a failed
+    /// check leaves DialogResult None, which keeps it open. The checks run in order: server name,
+    /// then folder, then administrator address. The first failure switches to its tab and stops.
     /// </summary>
     private void okButton_Click(object sender, EventArgs e)
     {
@@ -542,6 +542,10 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 
         MessageBox.Show(errorMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
+
+      // Closing here, not through the button's own DialogResult: Mono closes a modal form as soon
+      // as a button sets it, before this handler could set it back to None.
+      DialogResult = DialogResult.OK;
     }
 
     /// <summary>
@@ -1015,7 +1019,6 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
       // okButton
       // 
       this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.okButton.Location = new System.Drawing.Point(320, 472);
       this.okButton.Name = "okButton";
       this.okButton.Size = new System.Drawing.Size(75, 23);
