@@ -61,6 +61,7 @@ namespace Tests
 		{
 			Pop3Mailbox mailbox = new Pop3Mailbox { Name = "sales", ServerName = "pop.example" };
 			Configuration.Mailboxes.Add(mailbox);
+			Configuration.Mailboxes.Add(new Pop3Mailbox { Name = "orders", ServerName = "pop.example", Priority = 2 });
 
 			OptionsForm cancelled = new OptionsForm();
 			cancelled.Show();
@@ -81,12 +82,16 @@ namespace Tests
 
 			Forms.Field<TextBox>(form, "administratorEmailTextBox").Text = "administrator@contoso.example";
 			Forms.Field<NumericUpDown>(form, "downloadIntervalNumericUpDown").Value = 30;
-			Forms.Field<ExtendedListView>(form, "mailboxesExtendedListView").Items[0].Checked = false;
+			ExtendedListView list = Forms.Field<ExtendedListView>(form, "mailboxesExtendedListView");
+			list.Items[0].Checked = false;
+			list.Items[1].Selected = true;
+			Forms.Call(form, "moveUpButton_Click");
 			Forms.Call(form, "okButton_Click");
 			form.Close();
 
 			Assert.Contains("<DownloadInterval>30</DownloadInterval>", SavedConfiguration);
-			Assert.False(Configuration.Mailboxes[0].Enabled);
+			Assert.Equal(new[] { "orders", "sales" }, Configuration.Mailboxes.Select(m => m.Name));
+			Assert.False(Configuration.Mailboxes[1].Enabled);
 		}
 
 		[Fact]
