@@ -74,11 +74,9 @@ namespace TELTANOR.AutoUpdate.Core
 				XmlElement root = document.DocumentElement;
 				return new VersionDetails(new Version(root.GetAttribute("Version")), root.GetAttribute("DownloadUrl"), Int64.Parse(root.GetAttribute("DownloadSizeBytes")));
 			}
-			catch (Exception ex)
+			catch (Exception ex) when (ex is WebException || ex is XmlException || ex is FormatException || ex is ArgumentException || ex is OverflowException)
 			{
-				if (ex is WebException || ex is XmlException || ex is FormatException || ex is ArgumentException || ex is OverflowException)
-					throw new AutoUpdateException("Unable to check for updates. " + ex.Message, ex);
-				throw;
+				throw new AutoUpdateException("Unable to check for updates. " + ex.Message, ex);
 			}
 		}
 	}

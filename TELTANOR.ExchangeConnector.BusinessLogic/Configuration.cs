@@ -222,27 +222,25 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 
 		public static int GetInt(XmlElement parent, string name, int defaultValue)
 		{
-			XmlNode node = parent.SelectSingleNode(name);
-			try
-			{
-				return node == null ? defaultValue : XmlConvert.ToInt32(node.InnerText);
-			}
-			catch (FormatException ex)
-			{
-				throw new XmlException(String.Format("The value of {0} is not a number.", name), ex);
-			}
+			return Get(parent, name, defaultValue, XmlConvert.ToInt32);
 		}
 
 		public static bool GetBool(XmlElement parent, string name, bool defaultValue)
 		{
+			return Get(parent, name, defaultValue, XmlConvert.ToBoolean);
+		}
+
+		/// <summary>A value that does not parse makes the file corrupt: XmlException.</summary>
+		private static T Get<T>(XmlElement parent, string name, T defaultValue, Func<string, T> parse)
+		{
 			XmlNode node = parent.SelectSingleNode(name);
 			try
 			{
-				return node == null ? defaultValue : XmlConvert.ToBoolean(node.InnerText);
+				return node == null ? defaultValue : parse(node.InnerText);
 			}
 			catch (FormatException ex)
 			{
-				throw new XmlException(String.Format("The value of {0} is not true or false.", name), ex);
+				throw new XmlException(String.Format("The value of {0} is not valid.", name), ex);
 			}
 		}
 	}

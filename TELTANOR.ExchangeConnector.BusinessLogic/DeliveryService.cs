@@ -80,11 +80,7 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 			{
 				ErrorReporting.ReportDeliveryError(String.Format("Unable to download mail from the mailbox {0} on the POP3 server {1}.", mailbox.Name, mailbox.ServerName), ex);
 			}
-			catch (SmtpException ex)
-			{
-				ErrorReporting.ReportDeliveryError(String.Format("Unable to deliver mail from the mailbox {0} to the Exchange Server {1}.", mailbox.Name, Configuration.ExchangeServer), ex);
-			}
-			catch (AuthenticationException ex)
+			catch (Exception ex) when (ex is SmtpException || ex is AuthenticationException)
 			{
 				ErrorReporting.ReportDeliveryError(String.Format("Unable to deliver mail from the mailbox {0} to the Exchange Server {1}.", mailbox.Name, Configuration.ExchangeServer), ex);
 			}
@@ -176,8 +172,7 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 			}
 			else if (refusal != null)
 			{
-				ErrorReporting.ReportDeliveryError(String.Format("The Exchange Server refused message {0} of the mailbox {1}; it is tried again on the next download.", message.ID, mailbox.Name),
-					new SmtpException(refusal));
+				ErrorReporting.ReportDeliveryError(String.Format("The Exchange Server refused message {0} of the mailbox {1}; it is tried again on the next download.\r\nDetails: {2}", message.ID, mailbox.Name, refusal), null);
 			}
 		}
 

@@ -17,31 +17,26 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 
 		public static void ReportIOError(IOException ex)
 		{
-			Report("A file of TELTANOR Exchange Connector could not be read or written.", ex);
+			ReportDeliveryError("A file of TELTANOR Exchange Connector could not be read or written.", ex);
 		}
 
 		public static void ReportCorruptConfigurationFile(XmlException ex)
 		{
-			Report("The configuration file of TELTANOR Exchange Connector is corrupt. Open the Options dialog of the Service Manager and save the settings again.", ex);
+			ReportDeliveryError("The configuration file of TELTANOR Exchange Connector is corrupt. Open the Options dialog of the Service Manager and save the settings again.", ex);
 		}
 
 		public static void ReportCorruptDownloadHistoryFile(XmlException ex)
 		{
-			Report("The download history file of TELTANOR Exchange Connector is corrupt. Mail is not downloaded until the file is repaired or deleted.", ex);
+			ReportDeliveryError("The download history file of TELTANOR Exchange Connector is corrupt. Mail is not downloaded until the file is repaired or deleted.", ex);
 		}
 
 		public static void ReportCorruptFailureHistoryFile(XmlException ex)
 		{
-			Report("The delivery failure history file of TELTANOR Exchange Connector is corrupt. Mail is not downloaded until the file is repaired or deleted.", ex);
+			ReportDeliveryError("The delivery failure history file of TELTANOR Exchange Connector is corrupt. Mail is not downloaded until the file is repaired or deleted.", ex);
 		}
 
-		/// <summary>Reports an error that happened while downloading or delivering mail.</summary>
+		/// <summary>Reports an error, as those that happen while downloading or delivering mail.</summary>
 		public static void ReportDeliveryError(string message, Exception ex)
-		{
-			Report(message, ex);
-		}
-
-		private static void Report(string message, Exception ex)
 		{
 			string text = ex == null ? message : String.Format("{0}\r\nDetails: {1}", message, ex.Message);
 

@@ -5,14 +5,14 @@ using System.Collections.Generic;
 namespace TELTANOR.ExchangeConnector.BusinessLogic
 {
 	/// <summary>
-	/// A mail-enabled user, group or public folder of the Exchange organisation.
+	/// A mail-enabled user, group or public folder of the Exchange organisation. It does not
+	/// change once read, so copies of a mailbox may share it.
 	/// </summary>
 	public class ExchangeRecipient
 	{
 		private readonly string name;
 		private readonly string emailAddress;
 		private readonly bool isPublicFolder;
-		private readonly List<string> proxyAddresses = new List<string>();
 
 		public ExchangeRecipient(string name, string emailAddress, bool isPublicFolder)
 		{
@@ -27,16 +27,6 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 		public string EmailAddress { get { return emailAddress; } }
 
 		public bool IsPublicFolder { get { return isPublicFolder; } }
-
-		/// <summary>Every SMTP address of the recipient, the primary one included.</summary>
-		public List<string> ProxyAddresses { get { return proxyAddresses; } }
-
-		internal ExchangeRecipient Clone()
-		{
-			ExchangeRecipient clone = new ExchangeRecipient(name, emailAddress, isPublicFolder);
-			clone.proxyAddresses.AddRange(proxyAddresses);
-			return clone;
-		}
 	}
 
 	/// <summary>

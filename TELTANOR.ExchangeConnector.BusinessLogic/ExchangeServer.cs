@@ -71,7 +71,7 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 			try
 			{
 				using (DirectoryEntry root = new DirectoryEntry(String.Format("LDAP://{0}/{1}", Configuration.DirectoryServer, baseDN)))
-				using (DirectorySearcher searcher = new DirectorySearcher(root, filter, new string[] { "displayName", "mail", "proxyAddresses", "objectClass" }, SearchScope.Subtree))
+				using (DirectorySearcher searcher = new DirectorySearcher(root, filter, new string[] { "displayName", "mail", "objectClass" }, SearchScope.Subtree))
 				{
 					foreach (SearchResult result in searcher.FindAll())
 					{
@@ -81,14 +81,7 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 						bool isPublicFolder = false;
 						foreach (object objectClass in result.Properties["objectClass"])
 							isPublicFolder |= String.Equals(objectClass.ToString(), "publicFolder", StringComparison.OrdinalIgnoreCase);
-						ExchangeRecipient recipient = new ExchangeRecipient(name, First(result, "mail"), isPublicFolder);
-						foreach (object proxy in result.Properties["proxyAddresses"])
-						{
-							string address = proxy.ToString();
-							if (address.StartsWith("smtp:", StringComparison.OrdinalIgnoreCase))
-								recipient.ProxyAddresses.Add(address.Substring(5));
-						}
-						recipients.Add(recipient);
+						recipients.Add(new ExchangeRecipient(name, First(result, "mail"), isPublicFolder));
 					}
 				}
 			}

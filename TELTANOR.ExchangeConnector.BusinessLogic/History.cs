@@ -173,6 +173,5 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 		public static void WriteXml() { history.WriteXml(); }
 		public static bool Contains(Pop3Mailbox mailbox, string messageID) { return history.Contains(mailbox, messageID); }
 		public static void Add(Pop3Mailbox mailbox, string messageID) { history.Add(mailbox, messageID); }
-		public static void Remove(Pop3Mailbox mailbox, string messageID) { history.Remove(mailbox, messageID); }
 	}
 }

@@ -53,11 +53,9 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 			{
 				connection.Open(server, port, useSsl, Math.Max(timeout, 1) * 1000);
 			}
-			catch (Exception ex)
+			catch (Exception ex) when (ex is IOException || ex is SocketException || ex is AuthenticationException)
 			{
-				if (ex is IOException || ex is SocketException || ex is AuthenticationException)
-					throw new Pop3Exception(String.Format("Unable to connect to the POP3 server {0} on port {1}.\r\nDetails: {2}", server, port, ex.Message), ex);
-				throw;
+				throw new Pop3Exception(String.Format("Unable to connect to the POP3 server {0} on port {1}.\r\nDetails: {2}", server, port, ex.Message), ex);
 			}
 			string greeting = ReadResponse(true);
 			Match match = Regex.Match(greeting, @"<[^<>]+@[^<>]+>");

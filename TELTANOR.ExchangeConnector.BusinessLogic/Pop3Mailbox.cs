@@ -57,7 +57,7 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 			Pop3Mailbox clone = (Pop3Mailbox)MemberwiseClone();
 			clone.recipients = new ExchangeRecipientCollection();
 			foreach (ExchangeRecipient recipient in recipients)
-				clone.recipients.Add(recipient.Clone());
+				clone.recipients.Add(recipient);
 			return clone;
 		}
 
