@@ -28,14 +28,20 @@ namespace TELTANOR.Components.Activation.Windows.Forms
 		}
 
 		/// <summary>
-		/// True at once while the product is activated or in its trial; otherwise asks for
-		/// activation and tells whether it succeeded.
+		/// True at once while the product is activated or in its trial; otherwise, and when the
+		/// licence record can't be read, asks for activation and tells whether it succeeded.
 		/// </summary>
 		public bool Show()
 		{
-			if (ActivationService.HasActivated || ActivationService.DaysRemaining > 0)
+			if (ActivationService.HasActivated || IsInTrial)
 				return true;
 			return ShowActivation(null);
+		}
+
+		/// <summary>Whether days of the trial remain; never when the licence record can't be read.</summary>
+		private bool IsInTrial
+		{
+			get { return ActivationService.DaysRemaining > 0 && isInitialized; }
 		}
 
 		/// <summary>Shows the activation dialog; true when the product was activated.</summary>
@@ -48,16 +54,35 @@ namespace TELTANOR.Components.Activation.Windows.Forms
 				dialog.MaximizeBox = dialog.MinimizeBox = false;
 				dialog.StartPosition = FormStartPosition.CenterScreen;
 				dialog.ClientSize = new Size(420, 190);
-				string state = ActivationService.DaysRemaining > 0
+				string state = IsInTrial
 					? String.Format("{0} days of the trial remain.", ActivationService.DaysRemaining)
 					: "The 30 day trial has expired.";
-				Label info = new Label { Bounds = new Rectangle(8, 8, 404, 44), Text = state + " To activate, send the request code to TELTANOR and enter the activation code you receive." };
-				Label requestLabel = new Label { Bounds = new Rectangle(8, 60, 110, 16), Text = "Request code:" };
-				TextBox requestTextBox = new TextBox { Name = "requestCodeTextBox", Bounds = new Rectangle(120, 58, 292, 20), ReadOnly = true, Text = ActivationService.RequestCode };
-				Label codeLabel = new Label { Bounds = new Rectangle(8, 92, 110, 16), Text = "&Activation code:" };
-				TextBox codeTextBox = new TextBox { Name = "activationCodeTextBox", Bounds = new Rectangle(120, 90, 292, 20) };
-				Button activateButton = new Button { Name = "activateButton", Text = "Acti&vate", Bounds = new Rectangle(256, 156, 75, 23) };
-				Button cancelButton = new Button { Name = "cancelButton", Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(337, 156, 75, 23) };
+				Label info = new Label();
+				info.Bounds = new Rectangle(8, 8, 404, 44);
+				info.Text = state + " To activate, send the request code to TELTANOR and enter the activation code you receive.";
+				Label requestLabel = new Label();
+				requestLabel.Bounds = new Rectangle(8, 60, 110, 16);
+				requestLabel.Text = "Request code:";
+				TextBox requestTextBox = new TextBox();
+				requestTextBox.Name = "requestCodeTextBox";
+				requestTextBox.Bounds = new Rectangle(120, 58, 292, 20);
+				requestTextBox.ReadOnly = true;
+				requestTextBox.Text = ActivationService.RequestCode;
+				Label codeLabel = new Label();
+				codeLabel.Bounds = new Rectangle(8, 92, 110, 16);
+				codeLabel.Text = "&Activation code:";
+				TextBox codeTextBox = new TextBox();
+				codeTextBox.Name = "activationCodeTextBox";
+				codeTextBox.Bounds = new Rectangle(120, 90, 292, 20);
+				Button activateButton = new Button();
+				activateButton.Name = "activateButton";
+				activateButton.Text = "Acti&vate";
+				activateButton.Bounds = new Rectangle(256, 156, 75, 23);
+				Button cancelButton = new Button();
+				cancelButton.Name = "cancelButton";
+				cancelButton.Text = "Cancel";
+				cancelButton.DialogResult = DialogResult.Cancel;
+				cancelButton.Bounds = new Rectangle(337, 156, 75, 23);
 				activateButton.Click += delegate
 				{
 					if (Activate(dialog, codeTextBox.Text.Trim()))
@@ -108,8 +133,13 @@ namespace TELTANOR.Components.Activation.Windows.Forms
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = MinimizeBox = ShowInTaskbar = false;
 			ClientSize = new Size(360, 150);
-			Label nameLabel = new Label { Bounds = new Rectangle(8, 8, 344, 20), Text = Application.CompanyName + " " + Application.ProductName, Font = new Font(Font, FontStyle.Bold) };
-			Label versionLabel = new Label { Bounds = new Rectangle(8, 32, 344, 16), Text = "Version " + Application.ProductVersion };
+			Label nameLabel = new Label();
+			nameLabel.Bounds = new Rectangle(8, 8, 344, 20);
+			nameLabel.Text = Application.CompanyName + " " + Application.ProductName;
+			nameLabel.Font = new Font(Font, FontStyle.Bold);
+			Label versionLabel = new Label();
+			versionLabel.Bounds = new Rectangle(8, 32, 344, 16);
+			versionLabel.Text = "Version " + Application.ProductVersion;
 			licenceLabel.Bounds = new Rectangle(8, 56, 344, 32);
 			licenceLabel.Name = "licenceLabel";
 			activateButton.Text = "&Activate...";
@@ -118,7 +148,10 @@ namespace TELTANOR.Components.Activation.Windows.Forms
 			checkForUpdateButton.Text = "Check for &Update";
 			checkForUpdateButton.Bounds = new Rectangle(114, 116, 110, 23);
 			checkForUpdateButton.Click += delegate { UpdateClient.CheckForUpdates(this, activationWizard.ActivationService.ProductID); };
-			Button okButton = new Button { Text = "OK", DialogResult = DialogResult.OK, Bounds = new Rectangle(277, 116, 75, 23) };
+			Button okButton = new Button();
+			okButton.Text = "OK";
+			okButton.DialogResult = DialogResult.OK;
+			okButton.Bounds = new Rectangle(277, 116, 75, 23);
 			Controls.AddRange(new Control[] { nameLabel, versionLabel, licenceLabel, activateButton, checkForUpdateButton, okButton });
 			AcceptButton = CancelButton = okButton;
 		}

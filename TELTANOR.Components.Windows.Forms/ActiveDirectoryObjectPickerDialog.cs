@@ -65,6 +65,10 @@ namespace TELTANOR.Components.Windows.Forms
 	{
 		private readonly TextBox nameTextBox = new TextBox();
 		private readonly List<ActiveDirectoryObject> selectedObjects = new List<ActiveDirectoryObject>();
+		private ActiveDirectoryObjectPickerDialogScopeTypes scopeType;
+		private ActiveDirectoryObjectPickerDialogScopeFormats scopeFormat;
+		private ActiveDirectoryObjectPickerDialogUplevelFilters uplevelFilter;
+		private ActiveDirectoryObjectPickerDialogDownlevelFilters downlevelFilter;
 
 		public ActiveDirectoryObjectPickerDialog()
 		{
@@ -73,19 +77,46 @@ namespace TELTANOR.Components.Windows.Forms
 			MaximizeBox = MinimizeBox = ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterParent;
 			ClientSize = new Size(360, 96);
-			Label label = new Label { Text = "&Enter the name of the user or group:", Bounds = new Rectangle(8, 8, 340, 16) };
+			Label label = new Label();
+			label.Text = "&Enter the name of the user or group:";
+			label.Bounds = new Rectangle(8, 8, 340, 16);
 			nameTextBox.Bounds = new Rectangle(8, 28, 340, 20);
-			Button okButton = new Button { Text = "OK", DialogResult = DialogResult.OK, Bounds = new Rectangle(192, 62, 75, 23) };
-			Button cancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(273, 62, 75, 23) };
+			Button okButton = new Button();
+			okButton.Text = "OK";
+			okButton.DialogResult = DialogResult.OK;
+			okButton.Bounds = new Rectangle(192, 62, 75, 23);
+			Button cancelButton = new Button();
+			cancelButton.Text = "Cancel";
+			cancelButton.DialogResult = DialogResult.Cancel;
+			cancelButton.Bounds = new Rectangle(273, 62, 75, 23);
 			Controls.AddRange(new Control[] { label, nameTextBox, okButton, cancelButton });
 			AcceptButton = okButton;
 			CancelButton = cancelButton;
 		}
 
-		public ActiveDirectoryObjectPickerDialogScopeTypes ScopeType { get; set; }
-		public ActiveDirectoryObjectPickerDialogScopeFormats ScopeFormat { get; set; }
-		public ActiveDirectoryObjectPickerDialogUplevelFilters UplevelFilter { get; set; }
-		public ActiveDirectoryObjectPickerDialogDownlevelFilters DownlevelFilter { get; set; }
+		public ActiveDirectoryObjectPickerDialogScopeTypes ScopeType
+		{
+			get { return scopeType; }
+			set { scopeType = value; }
+		}
+
+		public ActiveDirectoryObjectPickerDialogScopeFormats ScopeFormat
+		{
+			get { return scopeFormat; }
+			set { scopeFormat = value; }
+		}
+
+		public ActiveDirectoryObjectPickerDialogUplevelFilters UplevelFilter
+		{
+			get { return uplevelFilter; }
+			set { uplevelFilter = value; }
+		}
+
+		public ActiveDirectoryObjectPickerDialogDownlevelFilters DownlevelFilter
+		{
+			get { return downlevelFilter; }
+			set { downlevelFilter = value; }
+		}
 
 		/// <summary>The picked object, when a name was entered and OK pressed.</summary>
 		public IList<ActiveDirectoryObject> SelectedObjects { get { return selectedObjects; } }

@@ -23,11 +23,11 @@ namespace TELTANOR.Components.Windows.Forms
 		{
 			int y = 0;
 			foreach (Control[] row in new Control[][] {
-				new Control[] { new Label { Text = "Server:" }, serverTextBox },
-				new Control[] { new Label { Text = "Database:" }, databaseTextBox },
+				new Control[] { CreateLabel("Server:"), serverTextBox },
+				new Control[] { CreateLabel("Database:"), databaseTextBox },
 				new Control[] { integratedSecurityCheckBox },
-				new Control[] { new Label { Text = "User name:" }, userTextBox },
-				new Control[] { new Label { Text = "Password:" }, passwordTextBox } })
+				new Control[] { CreateLabel("User name:"), userTextBox },
+				new Control[] { CreateLabel("Password:"), passwordTextBox } })
 			{
 				row[0].SetBounds(0, y + 3, row.Length == 1 ? 300 : 80, 20);
 				if (row.Length == 2)
@@ -39,6 +39,13 @@ namespace TELTANOR.Components.Windows.Forms
 			integratedSecurityCheckBox.CheckedChanged += delegate { userTextBox.Enabled = passwordTextBox.Enabled = !integratedSecurityCheckBox.Checked; };
 			passwordTextBox.UseSystemPasswordChar = true;
 			Size = new Size(290, y);
+		}
+
+		private static Label CreateLabel(string text)
+		{
+			Label label = new Label();
+			label.Text = text;
+			return label;
 		}
 
 		public string ConnectionString

@@ -11,7 +11,9 @@ namespace TELTANOR.Components.Windows.Forms
 		{
 			try
 			{
-				Process.Start(new ProcessStartInfo("iexplore", url) { UseShellExecute = false });
+				ProcessStartInfo startInfo = new ProcessStartInfo("iexplore", url);
+				startInfo.UseShellExecute = false;
+				Process.Start(startInfo);
 			}
 			catch (Win32Exception ex)
 			{

@@ -74,10 +74,31 @@ namespace TELTANOR.AutoUpdate.Core
 				XmlElement root = document.DocumentElement;
 				return new VersionDetails(new Version(root.GetAttribute("Version")), root.GetAttribute("DownloadUrl"), Int64.Parse(root.GetAttribute("DownloadSizeBytes")));
 			}
-			catch (Exception ex) when (ex is WebException || ex is XmlException || ex is FormatException || ex is ArgumentException || ex is OverflowException)
+			catch (WebException ex)
 			{
-				throw new AutoUpdateException("Unable to check for updates. " + ex.Message, ex);
+				throw UpdateCheckFailed(ex);
 			}
+			catch (XmlException ex)
+			{
+				throw UpdateCheckFailed(ex);
+			}
+			catch (FormatException ex)
+			{
+				throw UpdateCheckFailed(ex);
+			}
+			catch (ArgumentException ex)
+			{
+				throw UpdateCheckFailed(ex);
+			}
+			catch (OverflowException ex)
+			{
+				throw UpdateCheckFailed(ex);
+			}
+		}
+
+		private static AutoUpdateException UpdateCheckFailed(Exception ex)
+		{
+			return new AutoUpdateException("Unable to check for updates. " + ex.Message, ex);
 		}
 	}
 }

@@ -80,7 +80,11 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 			{
 				ErrorReporting.ReportDeliveryError(String.Format("Unable to download mail from the mailbox {0} on the POP3 server {1}.", mailbox.Name, mailbox.ServerName), ex);
 			}
-			catch (Exception ex) when (ex is SmtpException || ex is AuthenticationException)
+			catch (SmtpException ex)
+			{
+				ErrorReporting.ReportDeliveryError(String.Format("Unable to deliver mail from the mailbox {0} to the Exchange Server {1}.", mailbox.Name, Configuration.ExchangeServer), ex);
+			}
+			catch (AuthenticationException ex)
 			{
 				ErrorReporting.ReportDeliveryError(String.Format("Unable to deliver mail from the mailbox {0} to the Exchange Server {1}.", mailbox.Name, Configuration.ExchangeServer), ex);
 			}

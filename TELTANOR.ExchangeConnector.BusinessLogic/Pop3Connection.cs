@@ -53,13 +53,26 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 			{
 				connection.Open(server, port, useSsl, Math.Max(timeout, 1) * 1000);
 			}
-			catch (Exception ex) when (ex is IOException || ex is SocketException || ex is AuthenticationException)
+			catch (IOException ex)
 			{
-				throw new Pop3Exception(String.Format("Unable to connect to the POP3 server {0} on port {1}.\r\nDetails: {2}", server, port, ex.Message), ex);
+				throw ConnectFailed(ex);
+			}
+			catch (SocketException ex)
+			{
+				throw ConnectFailed(ex);
+			}
+			catch (AuthenticationException ex)
+			{
+				throw ConnectFailed(ex);
 			}
 			string greeting = ReadResponse(true);
 			Match match = Regex.Match(greeting, @"<[^<>]+@[^<>]+>");
 			apopTimestamp = match.Success ? match.Value : null;
+		}
+
+		private Pop3Exception ConnectFailed(Exception ex)
+		{
+			return new Pop3Exception(String.Format("Unable to connect to the POP3 server {0} on port {1}.\r\nDetails: {2}", server, port, ex.Message), ex);
 		}
 
 		/// <summary>True when the server accepts the login, false when it refuses it.</summary>

@@ -76,7 +76,9 @@ namespace Tests
 			Assert.Throws<WebException>(() => service.GetActivationCode(service.RequestCode));
 			Assert.Throws<WebException>(() => service.ValidateWeb("ANY-CODE"));
 			Assert.False(service.HasActivated);
-			Assert.False(new ActivationService().HasActivated);
+			ActivationService reread = new ActivationService();
+			Assert.True(reread.Initialize());
+			Assert.False(reread.HasActivated);
 		}
 
 		[Fact]

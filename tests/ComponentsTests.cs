@@ -72,7 +72,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void WizardPassesInTrialWithoutShowing()
+		public void WizardPassesInTrialWithoutShowingButNotWithUnreadableRecord()
 		{
 			GC.KeepAlive(typeof(ExchangeConnectorService).Assembly);
 			string recordPath = new ActivationService().RecordPath;
@@ -82,6 +82,24 @@ namespace Tests
 				ActivationTests.WriteTrialStart(recordPath, 3);
 				Assert.True(new ActivationWizard().Show());
 				Assert.Empty(Application.OpenForms.Cast<Form>());
+
+				File.WriteAllText(recordPath, "<Licence TrialStart=\"garbage\" Activated=\"false\" />");
+				string shown = null;
+				using (Timer timer = new Timer { Interval = 300 })
+				{
+					timer.Tick += delegate
+					{
+						foreach (Form open in Application.OpenForms)
+						{
+							shown = String.Join(" ", open.Controls.Cast<Control>().Select(c => c.Text));
+							open.Close();
+							return;
+						}
+					};
+					timer.Start();
+					Assert.False(new ActivationWizard().Show());
+				}
+				Assert.Contains("trial has expired", shown);
 			}
 			finally
 			{

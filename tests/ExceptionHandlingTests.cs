@@ -45,17 +45,20 @@ namespace Tests
 		[Fact]
 		public void EmailHandlerAddressRules()
 		{
-			EmailExceptionHandler handler = new EmailExceptionHandler("Test", "127.0.0.1", 1);
-			handler.AddEmailAddress("admin@example.com");
+			const string address = "administrator@" + Stubs.Domain;
+			EmailExceptionHandler handler = new EmailExceptionHandler("Test", "127.0.0.1", Stubs.SmtpPort);
+			handler.AddEmailAddress(address);
 
-			Assert.Throws<ArgumentException>(() => handler.AddEmailAddress("admin@example.com"));
-			handler.RemoveEmailAddress("admin@example.com");
-			Assert.False(handler.EmailAddressExists("admin@example.com"));
+			Assert.Throws<ArgumentException>(() => handler.AddEmailAddress(address));
+			handler.RemoveEmailAddress(address);
+			Assert.False(handler.EmailAddressExists(address));
 
-			// Disabled, it sends nothing: port 1 would otherwise fail to connect.
-			handler.AddEmailAddress("admin@example.com");
+			// Disabled, it sends nothing to the SMTP stand-in, which stores every report it accepts.
+			string marker = Guid.NewGuid().ToString();
+			handler.AddEmailAddress(address);
 			handler.Enabled = false;
-			handler.HandleException(new Exception("ignored"));
+			handler.HandleException(new Exception(marker));
+			Assert.DoesNotContain(Stubs.Delivered(address), m => m.Contains(marker));
 		}
 
 		[Fact]

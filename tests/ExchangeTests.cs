@@ -1,5 +1,7 @@
 using System.Net.Mail;
+using System.Windows.Forms;
 using TELTANOR.ExchangeConnector.BusinessLogic;
+using TELTANOR.ExchangeConnector.ServiceManager;
 using Xunit;
 
 namespace Tests
@@ -12,28 +14,21 @@ namespace Tests
 			Stubs.Configure();
 		}
 
-		/// <summary>What the Options dialog's Test button does.</summary>
-		private static bool RelayTest(int port)
-		{
-			SmtpConnection connection = new SmtpConnection("127.0.0.1", port, false);
-			try
-			{
-				connection.Open();
-				return connection.SetFromAddress("postmaster@" + Configuration.DnsDomainName).Success
-					&& connection.SetToAddress("info@fabrikam.example", true).Success;
-			}
-			finally
-			{
-				connection.Close();
-			}
-		}
-
+		/// <summary>The Options dialog's Test button, against the relaying and the refusing stand-in.</summary>
 		[Fact]
 		public void RelayTestPassesAndIsRefused()
 		{
-			Assert.True(RelayTest(Stubs.RelaySmtpPort));
-			Assert.False(RelayTest(Stubs.SmtpPort));
-			Assert.Throws<SmtpException>(() => RelayTest(1));
+			using (OptionsForm form = new OptionsForm())
+			{
+				form.Show();
+				NumericUpDown port = Forms.Field<NumericUpDown>(form, "smtpPortNumericUpDown");
+				port.Value = Stubs.RelaySmtpPort;
+				Assert.Contains("Test connection succeeded.", Forms.CallAnsweringMessageBox(form, "testExchangeServerButton_Click"));
+				port.Value = Stubs.SmtpPort;
+				Assert.Contains("unable to relay", Forms.CallAnsweringMessageBox(form, "testExchangeServerButton_Click"));
+				port.Value = 1;
+				Assert.Contains("Unable to connect to the specified Exchange Server.", Forms.CallAnsweringMessageBox(form, "testExchangeServerButton_Click"));
+			}
 		}
 
 		[Fact]

@@ -35,7 +35,7 @@ namespace Tests
 			}
 		}
 
-		/// <summary>Calls a handler that shows a message box, answers it and returns its text.</summary>
+		/// <summary>Calls a handler that shows a message box, answers it and returns its message and buttons.</summary>
 		public static string CallAnsweringMessageBox(object form, string name)
 		{
 			string text = null;
@@ -47,7 +47,9 @@ namespace Tests
 					{
 						if (open.GetType().Name.Contains("MessageBox"))
 						{
-							text = String.Join(" ", System.Linq.Enumerable.Select(System.Linq.Enumerable.OfType<Control>(open.Controls), c => c.Text));
+							// Mono draws the message itself; its form keeps it in msgbox_text.
+							text = open.GetType().GetField("msgbox_text", Any).GetValue(open) + " " +
+								String.Join(" ", System.Linq.Enumerable.Select(System.Linq.Enumerable.OfType<Control>(open.Controls), c => c.Text));
 							open.Close();
 							return;
 						}

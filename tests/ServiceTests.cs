@@ -55,6 +55,10 @@ namespace Tests
 		public void IpcDownloadNowRefreshAndUpdateQuery()
 		{
 			Configuration.DownloadInterval = 15;
+			// The last update check is older than its interval, so the service checks at its start.
+			// The test runner has no entry assembly to read the product ID from; mono-service enters the service's.
+			typeof(ExchangeConnectorService).Assembly.GetType("AssemblyInfo").GetField("productID", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, ActivationTests.ProductID);
+			Configuration.AutoUpdateTimerLastStartTime = DateTime.Now.AddDays(-Configuration.AutoUpdateInterval - 1);
 			ConfiguredMailbox();
 			ExchangeConnectorService service = new ExchangeConnectorService();
 			Call(service, "OnStart");
@@ -62,7 +66,10 @@ namespace Tests
 			{
 				AppDomain client = AppDomain.CreateDomain("Service Manager", null, AppDomain.CurrentDomain.SetupInformation);
 				IpcClient notifications = (IpcClient)client.CreateInstanceAndUnwrap(typeof(IpcClient).Assembly.FullName, typeof(IpcClient).FullName);
-				Assert.False(notifications.IsUpdateAvailable());
+				for (int i = 0; i < 50 && !notifications.IsUpdateAvailable(); i++)
+					System.Threading.Thread.Sleep(200);
+				// versions.json offers 2.1.0.0.
+				Assert.True(notifications.IsUpdateAvailable());
 
 				notifications.DownloadNow();
 				Assert.Single(Stubs.Delivered("ann@contoso.example"), m => m.Contains(marker));

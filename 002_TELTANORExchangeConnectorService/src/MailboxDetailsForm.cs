@@ -434,7 +434,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 				if (mailboxIndex > -1 && mailboxIndex != editIndex)
 				{
 					MessageBox.Show("The specified mailbox already exists. You cannot have multiple\r\nmailboxes on the same server with the same name.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-					// okButton has DialogResult.OK. Resetting it to None keeps the dialog open.
+					// DialogResult None keeps the dialog open.
 					DialogResult = DialogResult.None;
 					serverNameTextBox.Focus();
 					return;

@@ -72,7 +72,8 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
                     {
                         mainForm.ShowIfFirstRun();
 
-                        UpdateClient.CheckForUpdatesBackground(mainForm, AssemblyInfo.ProductID);
+                        if (Configuration.AutoUpdateServiceManagerEnabled)
+                            UpdateClient.CheckForUpdatesBackground(mainForm, AssemblyInfo.ProductID);
                         // The filter lets a second instance raise this window through a custom
                         // window message, since that instance has no reference to this form.
                         MessageFilter filter = new MessageFilter(mainForm);
