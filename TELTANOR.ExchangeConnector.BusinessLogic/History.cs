@@ -81,6 +81,7 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 		{
 			lock (SyncRoot)
 			{
+				LoadXml();
 				mailboxes.Remove(Key(mailbox));
 				WriteXml();
 			}
@@ -152,7 +153,7 @@ namespace TELTANOR.ExchangeConnector.BusinessLogic
 		public static void WriteXml() { history.WriteXml(); }
 		/// <summary>Forgets every mailbox's history and saves.</summary>
 		public static void Clear() { history.Clear(); }
-		/// <summary>Forgets the history of the mailbox with this name and server, and saves.</summary>
+		/// <summary>Forgets the history of the mailbox with this name and server, keeps the others as the file holds them, and saves.</summary>
 		public static void ClearMailbox(Pop3Mailbox mailbox) { history.ClearMailbox(mailbox); }
 		public static bool Contains(Pop3Mailbox mailbox, string messageID) { return history.Contains(mailbox, messageID); }
 		public static void Add(Pop3Mailbox mailbox, string messageID) { history.Add(mailbox, messageID); }

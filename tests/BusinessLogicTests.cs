@@ -99,11 +99,15 @@ namespace Tests
 			DownloadHistory.Add(one, "id-1");
 			DownloadHistory.Add(two, "id-2");
 			DownloadHistory.WriteXml();
+			string path = Path.Combine(Configuration.ApplicationFolder, "DownloadHistory.xml");
+			File.WriteAllText(path, File.ReadAllText(path).Replace("</History>",
+				"<Mailbox Key=\"three|pop.example\"><Message ID=\"id-3\" Time=\"2026-12-13T10:00:00\" /></Mailbox></History>"));
 
 			DownloadHistory.ClearMailbox(Mailbox("ONE", "pop.example", 0));
 			DownloadHistory.LoadXml();
 			Assert.False(DownloadHistory.Contains(one, "id-1"));
 			Assert.True(DownloadHistory.Contains(two, "id-2"));
+			Assert.True(DownloadHistory.Contains(Mailbox("three", "pop.example", 3), "id-3"));
 
 			DownloadHistory.Clear();
 			DownloadHistory.LoadXml();

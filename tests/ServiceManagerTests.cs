@@ -79,6 +79,9 @@ namespace Tests
 			Forms.Call(form, "okButton_Click");
 			Assert.Equal(DialogResult.None, form.DialogResult);
 			Assert.DoesNotContain("not an address", SavedConfiguration);
+			Forms.Field<TextBox>(form, "administratorEmailTextBox").Text = "";
+			Forms.Call(form, "okButton_Click");
+			Assert.Equal(DialogResult.None, form.DialogResult);
 
 			Forms.Field<TextBox>(form, "administratorEmailTextBox").Text = "administrator@contoso.example";
 			Forms.Field<NumericUpDown>(form, "downloadIntervalNumericUpDown").Value = 30;

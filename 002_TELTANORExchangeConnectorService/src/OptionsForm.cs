@@ -187,8 +187,9 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
     }
 
     /// <summary>
-    /// Constructing MailAddress is only a parse check and throws FormatException on bad text. The
-    /// Error Reporting tab is brought forward so the balloon points at a visible box.
+    /// Constructing MailAddress is only a parse check: it throws FormatException on bad text and
+    /// ArgumentException on empty text. The Error Reporting tab is brought forward so the balloon
+    /// points at a visible box.
     /// </summary>
     private bool ValidateAdminEmailAddress()
     {
@@ -201,22 +202,26 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
       }
       catch (FormatException)
       {
-        tabControl.SelectedTab = errorReportingTabPage;
-        emailAdministratorCheckBox.Focus();
-
-        errMessage = "The administrator email address (for error reporting) is invalid.\r\nYou must enter a valid address in the form user@domain.com.";
-
-        if (EditBalloonToolTip.IsSupported)
-        {
-          editBalloonToolTip.SetToolTip(administratorEmailTextBox, errMessage);
-        }
-        else
-        {
-          MessageBox.Show(errMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-
-        return false;
       }
+      catch (ArgumentException)
+      {
+      }
+
+      tabControl.SelectedTab = errorReportingTabPage;
+      emailAdministratorCheckBox.Focus();
+
+      errMessage = "The administrator email address (for error reporting) is invalid.\r\nYou must enter a valid address in the form user@domain.com.";
+
+      if (EditBalloonToolTip.IsSupported)
+      {
+        editBalloonToolTip.SetToolTip(administratorEmailTextBox, errMessage);
+      }
+      else
+      {
+        MessageBox.Show(errMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+      }
+
+      return false;
     }
 
     private void OptionsForm_Load(object sender, EventArgs e)
