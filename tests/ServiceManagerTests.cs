@@ -137,6 +137,31 @@ namespace Tests
 		}
 
 		[Fact]
+		public void MailboxDetailsDropsAStaleRecipientOnlyOnOk()
+		{
+			Pop3Mailbox mailbox = new Pop3Mailbox { Name = "orders", ServerName = "127.0.0.1" };
+			mailbox.Recipients.Add(new ExchangeRecipient("Archive Folder", "archive@contoso.example", true));
+			mailbox.Recipients.Add(new ExchangeRecipient("Gone Person", "gone@contoso.example", false));
+			Configuration.Mailboxes.Add(mailbox);
+			OptionsForm options = new OptionsForm();
+			options.Show();
+			MailboxDetailsForm details = new MailboxDetailsForm { Owner = options, Mailbox = mailbox, EditIndex = 0 };
+			details.Show();
+			ExtendedListView recipients = Forms.Field<ExtendedListView>(details, "recipientsExtendedListView");
+			Forms.PumpUntil(() => recipients.Items.Count > 0);
+
+			// The saved public folder turns public folders on; the mailbox is unchanged until OK.
+			Assert.True(Forms.Field<CheckBox>(details, "showPublicFoldersCheckBox").Checked);
+			Assert.True(mailbox.Recipients.Contains("Gone Person"));
+			Forms.Call(details, "okButton_Click");
+			Assert.Equal(DialogResult.OK, details.DialogResult);
+			Assert.False(mailbox.Recipients.Contains("Gone Person"));
+			Assert.True(mailbox.Recipients.Contains("Archive Folder"));
+			details.Close();
+			options.Close();
+		}
+
+		[Fact]
 		public void DeliveryFailureTaggingSaved()
 		{
 			using (DeliveryFailureOptionsForm form = new DeliveryFailureOptionsForm())
@@ -153,7 +178,8 @@ namespace Tests
 		{
 			Pop3Mailbox mailbox = Stubs.NewMailbox("From: a@outside.example\nSubject: One\n\nfirst body\n", "From: b@outside.example\nSubject: Two\n\nsecond\n");
 			Configuration.Mailboxes.Add(mailbox);
-			using (ServerMessageViewForm form = new ServerMessageViewForm())
+			ServerMessageViewForm closed;
+			using (ServerMessageViewForm form = closed = new ServerMessageViewForm())
 			{
 				form.Show();
 				Forms.Field<ComboBox>(form, "mailboxComboBox").SelectedIndex = 0;
@@ -166,6 +192,17 @@ namespace Tests
 				Forms.Pump(500);
 				Assert.Contains("first body", Forms.Field<TextBox>(form, "messageDataTextBox").Text);
 			}
+
+			// A worker that ends after the form was closed updates no status, and does not throw.
+			Exception thrown = null;
+			System.Threading.Thread worker = new System.Threading.Thread(() =>
+			{
+				try { Forms.Call(closed, "UpdateStatus", null, 0); }
+				catch (Exception ex) { thrown = ex; }
+			});
+			worker.Start();
+			worker.Join();
+			Assert.Null(thrown);
 		}
 
 		[Fact]
@@ -194,6 +231,19 @@ namespace Tests
 			Assert.StartsWith("Stopped - \\\\" + Environment.MachineName, Forms.Field<StatusBar>(form, "statusBar").Panels[0].Text);
 			Assert.True(Forms.Field<Button>(form, "startContinueButton").Enabled);
 			Assert.False(Forms.Field<Button>(form, "stopButton").Enabled);
+
+			// The service is uninstalled while the Service Manager runs.
+			string servicePath = ExchangeConnectorServiceController.ServicePath;
+			File.Move(servicePath, servicePath + ".off");
+			try
+			{
+				Assert.Contains("not installed", Forms.CallAnsweringMessageBox(form, "stopMenuItem_Click"));
+				Assert.Null(Forms.CallAnsweringMessageBox(form, "MainForm_Activated"));
+			}
+			finally
+			{
+				File.Move(servicePath + ".off", servicePath);
+			}
 			form.Exit();
 		}
 

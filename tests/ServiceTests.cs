@@ -70,7 +70,19 @@ namespace Tests
 					System.Threading.Thread.Sleep(200);
 				// versions.json offers 2.1.0.0.
 				Assert.True(notifications.IsUpdateAvailable());
+				// Without an administrator address the update mail is not sent, and the timer callback does not throw.
+				Configuration.AdministratorEmail = "";
+				typeof(AutoUpdateHelper).GetMethod("UpdateTimerElapsed", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null });
+				Configuration.AdministratorEmail = "administrator@" + Stubs.Domain;
 
+				// A corrupt history aborts one run only: once the file is repaired, the next run delivers.
+				string historyPath = Path.Combine(Configuration.ApplicationFolder, "DownloadHistory.xml");
+				object history = typeof(DownloadHistory).GetField("history", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+				history.GetType().GetField("hasLoaded", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(history, false);
+				File.WriteAllText(historyPath, "<History><Mailbox");
+				notifications.DownloadNow();
+				Assert.DoesNotContain(Stubs.Delivered("ann@contoso.example"), m => m.Contains(marker));
+				File.Delete(historyPath);
 				notifications.DownloadNow();
 				Assert.Single(Stubs.Delivered("ann@contoso.example"), m => m.Contains(marker));
 				Assert.Contains("Message ID", File.ReadAllText(Path.Combine(Configuration.ApplicationFolder, "DownloadHistory.xml")));
@@ -106,6 +118,10 @@ namespace Tests
 				ExchangeConnectorService service = new ExchangeConnectorService();
 				ActivationHelper.CheckActivation(service);
 				int before = Stubs.Delivered("administrator@contoso.example").Count(m => m.Contains("Trial Expired"));
+				// Without an administrator address nothing is mailed, and the timer callback does not throw.
+				Configuration.AdministratorEmail = "";
+				Call(service, "TimerElapsed");
+				Configuration.AdministratorEmail = "administrator@" + Stubs.Domain;
 				Call(service, "TimerElapsed");
 				Call(service, "TimerElapsed");
 

@@ -133,8 +133,6 @@ namespace TELTANOR.ExchangeConnector.Service
 		public static void EmailEndOfTrial()
 		{
 			MailMessage mail = new MailMessage();
-			mail.To.Add(BL.Configuration.AdministratorEmail);
-			mail.From = new MailAddress(BL.Configuration.AdministratorEmail);
 			mail.Subject = "TELTANOR Exchange Connector - Trial Expired";
 			string body = "The 30 day trial of Brightline Labs Exchange Connector" +
 						   " has expired. \r\nMail is no longer being downloaded from the POP3 servers. You can purchase online at \r\n" +
@@ -144,6 +142,8 @@ namespace TELTANOR.ExchangeConnector.Service
 			mail.Priority = MailPriority.High;
 			try
 			{
+				mail.To.Add(BL.Configuration.AdministratorEmail);
+				mail.From = new MailAddress(BL.Configuration.AdministratorEmail);
 				SmtpClient smtp = new SmtpClient();
 				smtp.Host = BL.Configuration.ExchangeServer;
 				smtp.Port = BL.Configuration.ExchangeSmtpPort;
@@ -157,6 +157,12 @@ namespace TELTANOR.ExchangeConnector.Service
 			{
 			}
 			catch (System.IO.IOException)
+			{
+			}
+			catch (FormatException)
+			{
+			}
+			catch (ArgumentException)
 			{
 			}
 			try

@@ -123,11 +123,44 @@ namespace TELTANOR.ExchangeConnector.Service
 						{
 						}
 					}
+
+					mail.Dispose();
+					smtp.Dispose();
 				}
 			}
 			catch (AutoUpdateException ex)
 			{
 				string message = "An error occurred while attempting to check for product updates. Details:\r\n" + ex;
+				try
+				{
+					EventLog.WriteEntry("TELTANOR Exchange Connector Service", message, EventLogEntryType.Warning);
+				}
+				catch (Win32Exception)
+				{
+				}
+				catch (InvalidOperationException)
+				{
+				}
+			}
+			catch (FormatException ex)
+			{
+				// The administrator address is malformed.
+				string message = "Could not deliver an update notification email. Details:\r\n" + ex;
+				try
+				{
+					EventLog.WriteEntry("TELTANOR Exchange Connector Service", message, EventLogEntryType.Warning);
+				}
+				catch (Win32Exception)
+				{
+				}
+				catch (InvalidOperationException)
+				{
+				}
+			}
+			catch (ArgumentException ex)
+			{
+				// The administrator address is empty.
+				string message = "Could not deliver an update notification email. Details:\r\n" + ex;
 				try
 				{
 					EventLog.WriteEntry("TELTANOR Exchange Connector Service", message, EventLogEntryType.Warning);

@@ -10,6 +10,7 @@ namespace TELTANOR.ExchangeConnector.Service
     public static class ErrorReportingHelper
     {
         private static EmailExceptionHandler emailExceptionHandler;
+        private static string administratorEmail;
 
         /// <summary>
         /// The event log handler is attached before the email handler, so exceptions are still
@@ -52,6 +53,11 @@ namespace TELTANOR.ExchangeConnector.Service
                     if (emailExceptionHandler.EmailAddressExists(toTDs[0]))
                         emailExceptionHandler.RemoveEmailAddress(toTDs[0]);
                 }
+
+                // An address replaced since the last load is removed first.
+                if (administratorEmail != null && administratorEmail != Configuration.AdministratorEmail)
+                    emailExceptionHandler.RemoveEmailAddress(administratorEmail);
+                administratorEmail = Configuration.AdministratorEmail;
 
                 if (Configuration.EmailAdministrator)
                 {

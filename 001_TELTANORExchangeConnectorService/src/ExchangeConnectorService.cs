@@ -189,8 +189,10 @@ namespace TELTANOR.ExchangeConnector.Service
 							catch (XmlException ex)
 							{
 								ErrorReporting.ReportCorruptDownloadHistoryFile(ex);
-								// A corrupt history file aborts the run with isDownloading still
-								// true and the timer stopped, so later runs are refused.
+								// A corrupt history file aborts this run only; the next tick
+								// tries again.
+								isDownloading = false;
+								StartTimer();
 								return;
 							}
 						}
@@ -211,6 +213,8 @@ namespace TELTANOR.ExchangeConnector.Service
 							catch (XmlException ex)
 							{
 								ErrorReporting.ReportCorruptFailureHistoryFile(ex);
+								isDownloading = false;
+								StartTimer();
 								return;
 							}
 						}
@@ -306,13 +310,15 @@ namespace TELTANOR.ExchangeConnector.Service
 					}
 
 					// A worker sets this flag after a random file name timeout. The whole run is
-					// then repeated at once instead of waiting for the next scheduled tick.
+					// then repeated at once instead of waiting for the next scheduled tick. The
+					// repeat returns at once while the last worker still saves the histories, so
+					// the timer is started either way.
 					if (isRecycleRequired)
 					{
 						DownloadMail();
 					}
-					else
-						StartTimer();
+
+					StartTimer();
 				}
 			}
 		}
@@ -477,7 +483,7 @@ namespace TELTANOR.ExchangeConnector.Service
 				// removed from the active list before it exits.
 				Thread.ResetAbort();
 
-				callbacksReceived++;
+				Interlocked.Increment(ref callbacksReceived);
 
 				if (Configuration.TraceSwitch.TraceInfo)
 				{
@@ -494,7 +500,7 @@ namespace TELTANOR.ExchangeConnector.Service
 
 		private void Callback()
 		{
-			callbacksReceived++;
+			Interlocked.Increment(ref callbacksReceived);
 
 			if (Configuration.TraceSwitch.TraceInfo)
 			{

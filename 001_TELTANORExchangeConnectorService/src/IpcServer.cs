@@ -37,6 +37,7 @@ namespace TELTANOR.ExchangeConnector.Service
 			SecurityIdentifier identifier = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null);
 			IdentityReference translatedIdentity = identifier.Translate(typeof(NTAccount));
 			Dictionary<string, object> properties = new Dictionary<string, object>();
+			properties.Add("name", "TELTANORExchangeConnectorService");
 			properties.Add("authorizedGroup", translatedIdentity.Value);
 			properties.Add("portName", "TELTANORExchangeConnectorService");
 			properties.Add("exclusiveAddressUse", false);

@@ -181,7 +181,8 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 				{
 					if (recipient.IsPublicFolder)
 					{
-						showPublicFoldersCheckBox.Checked = true;
+						// The check box belongs to the UI thread.
+						Invoke(new MethodInvoker(ShowPublicFolders));
 						break;
 					}
 				}
@@ -206,11 +207,16 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 					}
 
 					foreach (ExchangeRecipient recipient in tempMailboxRecipients)
-						mailbox.Recipients.Remove(recipient);
+						loadRecipientState.SelectedRecipients.Remove(recipient);
 				}
 			}
 
 			ShowRecipients(recipients, loadRecipientState.SelectedRecipients, loadRecipientState.ShowZeroWarning);
+		}
+
+		private void ShowPublicFolders()
+		{
+			showPublicFoldersCheckBox.Checked = true;
 		}
 
 		private void ShowRecipients(ExchangeRecipientCollection recipients, ExchangeRecipientCollection selectedRecipients, bool showZeroWarning)
@@ -429,7 +435,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 				OptionsForm optionsForm = (OptionsForm)Owner;
 				// The mailbox being edited has index editIndex and is not a conflict with itself.
 				// For a new mailbox the caller must set an index that matches no entry.
-				int mailboxIndex = optionsForm.Mailboxes.IndexOf(mailboxNameTextBox.Text, serverNameTextBox.Text);
+				int mailboxIndex = optionsForm.Mailboxes.IndexOf(mailboxNameTextBox.Text, serverNameTextBox.Text.Trim());
 
 				if (mailboxIndex > -1 && mailboxIndex != editIndex)
 				{
@@ -495,6 +501,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 				connectionForm.Timeout = timeoutTrackBar.Value * 120;
 				connectionForm.Password = passwordTextBox.Text;
 				connectionForm.ShowDialog();
+				connectionForm.Dispose();
 			}
 		}
 
@@ -544,9 +551,20 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 		private void clearDownloadHistoryButton_Click(object sender, System.EventArgs e)
 		{
 			ExchangeConnectorServiceController controller = new ExchangeConnectorServiceController();
+			System.ServiceProcess.ServiceControllerStatus status;
+			try
+			{
+				status = controller.Status;
+			}
+			catch (InvalidOperationException ex)
+			{
+				// The service is not installed.
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 
 			// Clearing is refused unless the service is fully stopped.
-			if (controller.Status != System.ServiceProcess.ServiceControllerStatus.Stopped)
+			if (status != System.ServiceProcess.ServiceControllerStatus.Stopped)
 			{
 				string message = "The service must be stopped to clear the download history of a mailbox.";
 				MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -677,6 +695,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 		{
 			DeliveryFailureOptionsForm deliveryFailureOptionsForm = new DeliveryFailureOptionsForm();
 			deliveryFailureOptionsForm.ShowDialog();
+			deliveryFailureOptionsForm.Dispose();
 		}
 
 		private void selectRecipientButton_Click(object sender, System.EventArgs e)
@@ -704,6 +723,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 					MessageBox.Show("An error occurred while validating the recipient. Please ensure that you have Administrative access to the domain.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
+			pickerDialog.Dispose();
 		}
 
 		private void defineCustomHeadersButton_Click(object sender, EventArgs e)
@@ -712,6 +732,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 
 			if (defineCustomHeadersForm.ShowDialog() == DialogResult.OK)
 				ShowCustomHeaders();
+			defineCustomHeadersForm.Dispose();
 		}
 
 		protected override void Dispose( bool disposing )

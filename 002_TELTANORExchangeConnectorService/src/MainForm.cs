@@ -619,14 +619,15 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 						this.downloadMailNowMenuItem.Enabled = false;
 						break;
 				}
-				// isInstalled becomes true only after the status was read successfully. It gates
-				// the refresh on activation and opening the window by tray double-click.
+				// isInstalled is true only while the status can be read. It gates the refresh on
+				// activation and opening the window by tray double-click.
 				this.isInstalled = true;
 			}
 			catch (InvalidOperationException) 
 			{
 				// An InvalidOperationException from the controller is taken to mean the service is
 				// not installed.
+				this.isInstalled = false;
 				MessageBox.Show(this, "TELTANOR Exchange Connector Service is not installed on this computer.\r\nThis application requires the Exchange Connector Service to be installed to operate.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
@@ -744,8 +745,9 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 		/// </summary>
 		private void PauseService() 
 		{
-			//update the buttons
-			this.RefreshServiceStatus();
+			//update the buttons; a service that is no longer installed is not controlled
+			if (!this.RefreshServiceStatus())
+				return;
 
 			TELTANOR.ExchangeConnector.BusinessLogic.ExchangeConnectorServiceController sc = new ExchangeConnectorServiceController();
 			// Pause is sent only from Running. This status is read anew, separately from the
@@ -792,8 +794,9 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 		/// </summary>
 		private void StopService() 
 		{
-			//update the buttons
-			this.RefreshServiceStatus();
+			//update the buttons; a service that is no longer installed is not controlled
+			if (!this.RefreshServiceStatus())
+				return;
 
 			TELTANOR.ExchangeConnector.BusinessLogic.ExchangeConnectorServiceController sc = new ExchangeConnectorServiceController();
 			// Stop is sent from Running or Paused. Pending states are left alone.
@@ -1057,9 +1060,9 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 				// set the service to auto-start
 				sc.StartMode = ServiceStartMode.Automatic;
 			}
-			else 
+			else if (sc.StartMode == ServiceStartMode.Automatic)
 			{
-				// set the service to not auto-start
+				// set the service to not auto-start; a disabled service stays disabled
 				sc.StartMode = ServiceStartMode.Manual;
 			}
 		}
@@ -1074,6 +1077,9 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
 
 		private void downloadMailNowMenuItem_Click(object sender, EventArgs e)
 		{
+			// a service that is no longer installed is not contacted
+			if (!this.RefreshServiceStatus())
+				return;
 			TELTANOR.ExchangeConnector.BusinessLogic.ExchangeConnectorServiceController sc = new ExchangeConnectorServiceController();
 			// The status is read again here because the menu item's Enabled state may be stale
 			// since the last refresh.

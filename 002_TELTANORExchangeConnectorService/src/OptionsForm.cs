@@ -227,7 +227,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
     private void OptionsForm_Load(object sender, EventArgs e)
     {
       // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum. The
-      // ranges are 1-60 minutes, 1-300 connections and 1-99999 for the port, and 0-100 days for
+      // ranges are 1-60 minutes, 1-300 connections and 1-65535 for the port, and 0-100 days for
       // auto update, which keeps the default limits.
       downloadIntervalNumericUpDown.Value = Configuration.DownloadInterval;
       maximumOutboundConnectionsNumericUpDown.Value = Configuration.MaximumOutboundConnections;
@@ -243,9 +243,9 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
       includeMessageDataCheckBox.Checked = Configuration.IncludeMessageData;
       enableSqlLoggingCheckBox.Checked = Configuration.EnableLogging;
 
-      // The picker keeps its defaults unless logging is on and a string is stored. On OK the
-      // picker's string is written back even when logging is off.
-      if (Configuration.EnableLogging && !String.IsNullOrEmpty(Configuration.SqlConnectionString))
+      // The picker keeps its defaults unless a string is stored. On OK the picker's string is
+      // written back even when logging is off.
+      if (!String.IsNullOrEmpty(Configuration.SqlConnectionString))
       {
         dataSourcePicker.ConnectionString = Configuration.SqlConnectionString;
       }
@@ -317,8 +317,8 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
         // Reset the priority order
         int priority = 1;
         // Priorities are renumbered 1..n to close the gap, so deleting priority 2 of 4 turns 3 and
-        // 4 into 2 and 3. The rows are relabelled in display order, so the labels match only when
-        // the view is in priority order.
+        // 4 into 2 and 3. Each row is relabelled with its own mailbox's priority, whatever the
+        // view's order.
         foreach (Pop3Mailbox mailbox in this.mailboxes)
         {
           mailbox.Priority = priority;
@@ -326,11 +326,9 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
         }
 
         // resort the lv control
-        priority = 1;
         foreach (ListViewItem lvi in mailboxesExtendedListView.Items)
         {
-          lvi.Text = priority.ToString();
-          priority++;
+          lvi.Text = ((Pop3Mailbox)lvi.Tag).Priority.ToString();
         }
       }
     }
@@ -381,12 +379,12 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
     }
 
     /// <summary>
-    /// Leaving the box appends a trailing backslash. Paths set by Load or Browse are not changed
-    /// until the box is left.
+    /// Leaving the box appends a trailing backslash to a path. Paths set by Load or Browse are not
+    /// changed until the box is left, and an empty box stays empty.
     /// </summary>
     private void folderTextBox_Leave(object sender, EventArgs e)
     {
-      if (!folderTextBox.Text.EndsWith("\\"))
+      if (folderTextBox.Text.Length > 0 && !folderTextBox.Text.EndsWith("\\"))
       {
         folderTextBox.Text += "\\";
       }
@@ -717,29 +715,19 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
         mailMessage.Subject = "TELTANOR Exchange Connector - Test email";
         mailMessage.Body = "This is a test email. If you received this email message successfully, then you should receive any delivery failure or fatal error reports successfully.";
 
+        // The GUID name keeps concurrent or repeated tests from colliding in the temp folder.
+        string fileName = Guid.NewGuid().ToString() + ".txt";
+        string tempFilePath = Path.GetTempPath() + fileName;
+
         try
         {
-          // The GUID name keeps concurrent or repeated tests from colliding in the temp folder.
-          string fileName = Guid.NewGuid().ToString() + ".txt";
-          string tempFilePath = Path.GetTempPath() + fileName;
+          // create a file awith a unique GUID as the name.
+          StreamWriter writer = new StreamWriter(tempFilePath);
+          writer.Write("This is a sample attachment.");
+          writer.Close();
 
-          try
-          {
-            // create a file awith a unique GUID as the name.
-            StreamWriter writer = new StreamWriter(tempFilePath);
-            writer.Write("This is a sample attachment.");
-            writer.Close();
-
-            Attachment attachment = new Attachment(tempFilePath);
-            mailMessage.Attachments.Add(attachment);
-          }
-          finally
-          {
-            if (File.Exists(fileName))
-            {
-              File.Delete(fileName);
-            }
-          }
+          Attachment attachment = new Attachment(tempFilePath);
+          mailMessage.Attachments.Add(attachment);
 
           SmtpClient smtpClient = new SmtpClient();
           smtpClient.Host = exchangeServerNameTextBox.Text;
@@ -765,14 +753,35 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
         {
           HandleTestMailError(authEx);
         }
+        finally
+        {
+          // Disposing the message closes the attachment's file, which can then be deleted.
+          mailMessage.Dispose();
+          if (File.Exists(tempFilePath))
+          {
+            File.Delete(tempFilePath);
+          }
+        }
       }
     }
 
     private void clearDownloadHistoryButton_Click(object sender, EventArgs e)
     {
       ExchangeConnectorServiceController controller = new ExchangeConnectorServiceController();
+      ServiceControllerStatus status;
+      try
+      {
+        status = controller.Status;
+      }
+      catch (InvalidOperationException ex)
+      {
+        // The service is not installed.
+        MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
+
       // Any state other than Stopped, including the pending states, refuses the clear.
-      if (controller.Status != ServiceControllerStatus.Stopped)
+      if (status != ServiceControllerStatus.Stopped)
       {
         string strMessage = "The service must be stopped to clear the download history.";
         MessageBox.Show(strMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1490,7 +1499,7 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
       // 
       this.smtpPortNumericUpDown.Location = new System.Drawing.Point(152, 48);
       this.smtpPortNumericUpDown.Maximum = new decimal(new int[] {
-            99999,
+            65535,
             0,
             0,
             0});

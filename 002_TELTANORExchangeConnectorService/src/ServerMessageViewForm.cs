@@ -300,7 +300,6 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
                     mailbox.Timeout, mailbox.DisableAPop);
                 try
                 {
-                    isDownloading = true;
                     EnableDisableCancelButton(true);
 
                     UpdateStatus("Connecting to server...", 1);
@@ -502,6 +501,8 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
         /// </summary>
         private void UpdateStatus(string message, int progressPercent)
         {
+            if (IsDisposed)
+                return;
             if (InvokeRequired)
             {
                 MethodInvoker mi = delegate { UpdateStatus(message, progressPercent); };
@@ -561,6 +562,8 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
                 ParameterizedThreadStart start = new ParameterizedThreadStart(LoadMessages);
                 workerThread = new Thread(start);
                 workerThread.Priority = ThreadPriority.BelowNormal;
+                // Set before the worker starts, so a cancel that comes first still aborts it.
+                isDownloading = true;
                 workerThread.Start(mailbox);
 
                 Cursor = Cursors.Default;
@@ -603,24 +606,25 @@ namespace TELTANOR.ExchangeConnector.ServiceManager
                         else
                         {
                             conn.GetMessageTop100Lines(selectedMessage);
+                            messageDataTextBox.Text = selectedMessage.MessageData + "\r\nOnly the first 100 lines of the message are shown.";
                         }
                     }
                     else
                     {
                         messagesExtendedListView.Items.Clear();
                         messagesExtendedListView.Enabled = false;
+                        messageDataTextBox.Text = String.Empty;
                     }
                 }
                 catch (Pop3Exception pe)
                 {
                     MessageBox.Show(pe.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    messageDataTextBox.Text = String.Empty;
                 }
                 finally
                 {
                     conn.Close();
                 }
-
-                messageDataTextBox.Text = selectedMessage.MessageData + "\r\nOnly the first 100 lines of the message are shown.";
 
                 Cursor = Cursors.Default;
             }

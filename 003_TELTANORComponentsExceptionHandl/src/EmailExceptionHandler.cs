@@ -240,6 +240,9 @@ namespace TELTANOR.Components.ExceptionHandling.Common
                         }
                     }
                 }
+
+                // Ends the SMTP session with QUIT and closes its connection.
+                smtpClient.Dispose();
             }
         }
 

@@ -211,8 +211,8 @@ namespace TELTANOR.Components.ExceptionHandling.Windows.Forms
 		{
 			// Draws a gray rule at the banner label's height and a white one a pixel below, e.g.
 			// at y 56 and 57.
-			Pen blackPen = new Pen(new SolidBrush(Color.Gray), 1);
-			Pen whitePen = new Pen(new SolidBrush(Color.White), 1);
+			Pen blackPen = new Pen(Color.Gray, 1);
+			Pen whitePen = new Pen(Color.White, 1);
 			
 			// gray line
 			e.Graphics.DrawLine(blackPen, 0, whiteBackgroundLabel.Height, 
@@ -221,6 +221,9 @@ namespace TELTANOR.Components.ExceptionHandling.Windows.Forms
 			// white line
 			e.Graphics.DrawLine(whitePen, 0, whiteBackgroundLabel.Height + 1, 
 				whiteBackgroundLabel.Width, whiteBackgroundLabel.Height + 1);
+
+			blackPen.Dispose();
+			whitePen.Dispose();
 		}
 
 		private void sendErrorReportButton_Click(object sender, EventArgs e)
@@ -259,6 +262,7 @@ namespace TELTANOR.Components.ExceptionHandling.Windows.Forms
 				errorReportDetails.ExceptionDetails = exception.ToString();
 			}
 			errorReportDetails.ShowDialog();
+			errorReportDetails.Dispose();
 		}
 	}
 }
